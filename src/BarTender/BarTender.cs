@@ -110,4 +110,19 @@ namespace BarTender {
 	    [DispId(4)]
 	    Format Open([In]  [MarshalAs(UnmanagedType.BStr)] String FileName, [In] [MarshalAs(UnmanagedType.VariantBool)] bool CloseOutFirstFormat = false, [In]  [MarshalAs(UnmanagedType.BStr)] String UsePrinter = "");
 	}
+	// BarTender.Application
+	[TypeIdentifier, Guid("75248841-42D0-11D2-B7D3-00104B639F6F"), CoClass(typeof(ApplicationClass)), ComImport]
+	public interface Application : IBtApplication {}
+	// BarTender.Formats
+	[TypeIdentifier, Guid("66E43561-4379-11D2-B7D3-00104B639F6F"), ComImport]
+	public interface Formats : IBtFormats {}
+	// BarTender.Format
+	[TypeIdentifier, Guid("A27F12A1-4305-11D2-BE48-004005A04EDF"), ComImport]
+	public interface Format : IBtFormat {}
+	// BarTender.PrintSetup
+	[TypeIdentifier, Guid("C35295CA-7A00-4FDC-8A24-D9C680E82CF0"), ComImport]
+	public interface PrintSetup {}
+	// BarTender.Messages
+	[TypeIdentifier, Guid("365EE8DD-7FBD-44CC-8BCA-FF81E54FDF9B"), ComImport]
+	public interface Messages {}
 }
