@@ -58,10 +58,11 @@ namespace Shipping_Management {
                         label.SetNamedSubStringValue(line.Substring(0, i), line.Substring(i + 1));
                     }
                 }
+                string name = num + ".png";
                 Messages messages;
-                BtPrintResult result = label.ExportPrintPreviewToImage(Settings.Default.record_path, num + ".png", "PNG", BtColors.btColors24Bit, 96, 0xFFFFFF, BtSaveOptions.btDoNotSaveChanges, false, true, out messages);
+                BtPrintResult result = label.ExportPrintPreviewToImage(Settings.Default.record_path, name, "PNG", BtColors.btColors24Bit, 96, 0xFFFFFF, BtSaveOptions.btDoNotSaveChanges, false, true, out messages);
                 if (result == BtPrintResult.btSuccess) {
-                    preview.Load(Path.Combine(Settings.Default.record_path, num + ".png"));
+                    preview.Load(Path.Combine(Settings.Default.record_path, name));
                     result = (BtPrintResult)label.PrintOut(false, false);
                 }
                 if (result != BtPrintResult.btSuccess) {
